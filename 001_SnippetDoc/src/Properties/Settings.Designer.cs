@@ -1,0 +1,40 @@
+namespace SnippetDoc.Properties {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string lastSrcDir {
+            get {
+                return ((string)(this["lastSrcDir"]));
+            }
+            set {
+                this["lastSrcDir"] = value;
+            }
+        }
+        
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public string lastDestDir {
+            get {
+                return ((string)(this["lastDestDir"]));
+            }
+            set {
+                this["lastDestDir"] = value;
+            }
+        }
+    }
+}
