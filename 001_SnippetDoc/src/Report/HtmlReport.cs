@@ -78,7 +78,7 @@ namespace SnippetDoc.Report
             foreach (string file in Directory.EnumerateFiles(sourceResourceDir))
             {
                 if (file.EndsWith(".js") ||file.EndsWith(".css"))
-                    File.Copy(file, targetDirectory + "\\" + file.Replace(sourceResourceDir + "\\", ""), true);
+                    File.Copy(file, targetDirectory + "\\" + Path.GetFileName(file), true);
             }
         }
 
