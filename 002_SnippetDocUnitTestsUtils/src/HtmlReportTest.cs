@@ -27,6 +27,7 @@ namespace SnippetDoc.UnitTests.Report
                 StringAssert.Contains(report, "<h2>NestedFolders</h2>");
                 StringAssert.Contains(report, "<h2>Java</h2>");
                 StringAssert.Contains(report, "public int Count { get; set; }");
+                StringAssert.Contains(report, "Console.WriteLine();");
                 StringAssert.Contains(report, "System.out.println(&quot;Hello&quot;);");
                 StringAssert.Contains(report, File.GetLastWriteTime(Path.Combine("NestedFolders", "csharp.snippet")).ToString());
                 // csharp.snippet holds prop before cw; rows run by shortcut.
