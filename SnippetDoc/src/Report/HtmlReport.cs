@@ -107,9 +107,9 @@ namespace SnippetDoc.Report
               </tr>", Encode(snippet.Title), Encode(snippet.Shortcut), Encode(snippet.Description), Encode(snippet.Author), Encode(snippet.LastModified.ToString()), Guid.NewGuid().ToString().Replace("-",""), Encode(snippet.CodeSample));
 		}
 
-        private string Encode(string p)
+        private string Encode(string text)
         {
-            return WebUtility.HtmlEncode(p);
+            return WebUtility.HtmlEncode(text);
         }
 	}
 }

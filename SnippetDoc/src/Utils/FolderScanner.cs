@@ -32,23 +32,23 @@ namespace SnippetDoc.Utils
                 
 				// One file can hold several CodeSnippet elements; all of them get the file's write
 				// time and path.
-				IEnumerable<Snippet> snippet = factory.CreateSnippet(XDocument.Load(file));
-				foreach (Snippet s in snippet)
+				IEnumerable<Snippet> snippets = factory.CreateSnippet(XDocument.Load(file));
+				foreach (Snippet s in snippets)
 				{
 				    s.LastModified = lastModified;
 				    s.FilePath = file;
 				}
-				folder.Snippets.AddRange(snippet);
+				folder.Snippets.AddRange(snippets);
 			}
 
 
             IEnumerable<String> directories = Directory.EnumerateDirectories(directoryPath);
 			foreach (string dir in directories) 
             {
-				var innerDirFolder = ScanSnippetDirectory(dir);
-                if (innerDirFolder.Count() > 0)
+				var innerDirFolders = ScanSnippetDirectory(dir);
+                if (innerDirFolders.Count() > 0)
                 {
-                    folders.AddRange(innerDirFolder);    
+                    folders.AddRange(innerDirFolders);    
                 }
             }
             if (files.Count() > 0)
